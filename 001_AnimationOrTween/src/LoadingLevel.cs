@@ -42,9 +42,8 @@ public class LoadingLevel : MonoBehaviour
 			if(MenuButton.pause == false && Positon.Loading == true)
 		{
 			AutoFade.LoadLevel("Level4", 1f, 1f, Color.black);
+			SondFon.Off = true;
 		}
-				// Unlike the other methods, Level4 sets SondFon.Off even when the load is skipped.
-				SondFon.Off = true;
 }
 	
 		void Level5()

@@ -4,16 +4,14 @@ public class VictoryFon : MonoBehaviour {
 
     void Update()
     {
-        // Net effect each frame: the collider is enabled and PlayerMovement.Victory is left false.
-        int Vi1 = 1;
-        PlayerMovement.Victory = Vi1 != 0;
+        // The collider is enabled while PlayerMovement.Victory holds and disabled while it does not.
+        int Vi1 = PlayerMovement.Victory ? 1 : 0;
         if (Vi1 != 0)
         {
 
             GetComponent<Collider>().enabled = true;
         }
-        int Vi2 = 0;
-        PlayerMovement.Victory = Vi2 != 0;
+        int Vi2 = PlayerMovement.Victory ? 0 : 1;
         if (Vi2 != 0)
         {
 
