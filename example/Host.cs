@@ -81,7 +81,7 @@ public static class Host
         State();
     }
 
-    public static void Frames(int count)
+    static void Frames(int count)
     {
         for (int i = 0; i < count && !Engine.Quit; i++)
         {

@@ -41,6 +41,17 @@ public class RuleTests : Session
     }
 
     [Fact]
+    public void OnALidTheBallRollsInsteadOfBeingPushed()
+    {
+        Start("Level2");
+        Run("send Ball OnTriggerEnter2D Lid", "touch Right 10");
+        Assert.Equal(0, Velocity.x);
+        Assert.True(Find("Ball").transform.rotation.z < 0);
+        Run("send Ball OnTriggerEnter2D NoLid", "touch Right 10");
+        Assert.True(Velocity.x > 0);
+    }
+
+    [Fact]
     public void JumpNeedsARecentContactTheGroundAndThePidballAndNeverAsMetal()
     {
         Start("Level2");
@@ -191,6 +202,19 @@ public class RuleTests : Session
         Assert.Equal(-1, DestroyBall.Namber);
         Assert.Equal(0, Get<ParticleSystem>("DestroyBall1").emissionRate);
         Assert.Equal(50, Position("DestroyBall3").x);
+    }
+
+    [Fact]
+    public void SpaceAndTheEndOfTheIntroBothLoadLevelOne()
+    {
+        Start("Level0");
+        Run("key Space", "frames 62");
+        Assert.Equal(1, Player.Level);
+        Start("Level0");
+        Run("send Ball OnTriggerEnter2D Victory");
+        Assert.True(SondFon.Off);
+        Run("frames 62");
+        Assert.Equal(1, Player.Level);
     }
 
     [Fact]
