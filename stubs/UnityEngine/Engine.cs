@@ -40,7 +40,7 @@ namespace UnityEngine
         {
             Time.deltaTime = FrameTime * Time.timeScale;
             inFrame = true;
-            foreach (MonoBehaviour script in Scripts().Where(s => !s.started))
+            foreach (MonoBehaviour script in Scripts().Where(s => !s.started && Runs(s)))
             {
                 script.started = true;
                 Call(script, "Start", null);
@@ -172,18 +172,22 @@ namespace UnityEngine
 
         static void Run(string name)
         {
-            foreach (MonoBehaviour script in Scripts().Where(s => s.started))
+            foreach (MonoBehaviour script in Scripts().Where(s => s.started && Runs(s)))
             {
-                if (!script.destroyed && script.enabled && script.gameObject.activeInHierarchy)
-                {
-                    Call(script, name, null);
-                }
+                Call(script, name, null);
             }
         }
 
+        // The scripts at the start of a phase; each is checked again when its turn comes, since an
+        // earlier call may have disabled, hidden or destroyed it.
         static List<MonoBehaviour> Scripts()
         {
-            return ActiveObjects().SelectMany(go => go.components.OfType<MonoBehaviour>()).Where(s => s.enabled).ToList();
+            return Objects.SelectMany(go => go.components.OfType<MonoBehaviour>()).ToList();
+        }
+
+        static bool Runs(MonoBehaviour script)
+        {
+            return !script.destroyed && script.enabled && script.gameObject.activeInHierarchy;
         }
 
         static GameObject Root(GameObject go)
