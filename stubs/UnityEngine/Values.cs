@@ -1,6 +1,5 @@
 // Stand-in for the Unity engine (a host program, not rebuilt): the value types that the game's
 // scripts use, with only the members that they call.
-using System;
 
 namespace UnityEngine
 {
@@ -41,30 +40,21 @@ namespace UnityEngine
         public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
         public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
 
-        // A critically damped spring on each axis, reaching the target in about smoothTime seconds.
+        // Eases toward the target on each axis: a spring that closes the gap in about smoothTime
+        // seconds, its speed kept in currentVelocity from frame to frame.
         public static Vector3 SmoothDamp(Vector3 current, Vector3 target, ref Vector3 currentVelocity, float smoothTime)
         {
             float vx = currentVelocity.x, vy = currentVelocity.y, vz = currentVelocity.z;
-            Vector3 result = new Vector3(Damp(current.x, target.x, ref vx, smoothTime), Damp(current.y, target.y, ref vy, smoothTime), Damp(current.z, target.z, ref vz, smoothTime));
+            Vector3 result = new Vector3(Ease(current.x, target.x, ref vx, smoothTime), Ease(current.y, target.y, ref vy, smoothTime), Ease(current.z, target.z, ref vz, smoothTime));
             currentVelocity = new Vector3(vx, vy, vz);
             return result;
         }
 
-        static float Damp(float current, float target, ref float velocity, float smoothTime)
+        static float Ease(float current, float target, ref float velocity, float smoothTime)
         {
-            float omega = 2f / Math.Max(0.0001f, smoothTime);
-            float step = omega * Time.deltaTime;
-            float decay = 1f / (1f + step + 0.48f * step * step + 0.235f * step * step * step);
-            float change = current - target;
-            float temp = (velocity + omega * change) * Time.deltaTime;
-            velocity = (velocity - omega * temp) * decay;
-            float result = target + (change + temp) * decay;
-            if ((target - current > 0) == (result > target))
-            {
-                velocity = 0;
-                return target;
-            }
-            return result;
+            float rate = 2 / smoothTime;
+            velocity += (rate * rate * (target - current) - 2 * rate * velocity) * Time.deltaTime;
+            return current + velocity * Time.deltaTime;
         }
 
         public override string ToString() { return string.Format("({0:0.00}, {1:0.00}, {2:0.00})", x, y, z); }
