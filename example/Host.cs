@@ -32,6 +32,24 @@ public static class Host
         {
             return;
         }
+        try
+        {
+            Command(words);
+        }
+        catch (Exception)
+        {
+            Engine.Print("cannot run: " + line);
+        }
+        State();
+    }
+
+    // A message, tap or touch reaches only scripts that have started, as in Unity.
+    static void Command(string[] words)
+    {
+        if (words[0] == "send" || words[0] == "click" || words[0] == "touch")
+        {
+            Engine.StartScripts();
+        }
         switch (words[0])
         {
             case "frames":
@@ -74,11 +92,13 @@ public static class Host
             case "show":
                 Engine.Drawn.ForEach(Engine.Out.WriteLine);
                 break;
+            case "inspect":
+                Inspect(words[1]);
+                break;
             default:
-                Engine.Print("unknown command: " + line);
+                Engine.Print("unknown command: " + string.Join(" ", words));
                 break;
         }
-        State();
     }
 
     static void Frames(int count)
@@ -120,11 +140,11 @@ public static class Host
         GameObject bare = other || otherName == null ? null : new GameObject(otherName);
         other = other ?? bare;
         object argument = null;
-        if (message.Contains("Collision"))
+        if (other && message.Contains("Collision"))
         {
             argument = new Collision2D { gameObject = other };
         }
-        else if (message.Contains("Trigger"))
+        else if (other && message.Contains("Trigger"))
         {
             argument = other.GetComponent<Collider2D>() ?? other.AddComponent<Collider2D>();
         }
@@ -133,6 +153,55 @@ public static class Host
         {
             UnityEngine.Object.Destroy(bare);
         }
+    }
+
+    // One line for the object: where it is and how it is turned, then what its components hold.
+    static void Inspect(string name)
+    {
+        GameObject go = GameObject.Find(name);
+        if (!go)
+        {
+            Engine.Print("no object " + name);
+            return;
+        }
+        Quaternion rotation = go.transform.rotation;
+        string line = name + " at " + go.transform.position + " angle " + Number(2 * Math.Atan2(rotation.z, rotation.w) * 180 / Math.PI);
+        Rigidbody2D body = go.GetComponent<Rigidbody2D>();
+        if (body)
+        {
+            line += " velocity " + body.velocity + " mass " + Number(body.mass) + " kinematic " + body.isKinematic;
+        }
+        AudioSource sound = go.GetComponent<AudioSource>();
+        if (sound)
+        {
+            line += " volume " + Number(sound.volume);
+        }
+        Behaviour collider = (Behaviour)go.GetComponent<Collider>() ?? go.GetComponent<Collider2D>();
+        if (collider)
+        {
+            line += " collider " + collider.enabled;
+        }
+        Renderer renderer = go.GetComponent<Renderer>();
+        if (renderer)
+        {
+            line += " renderer " + renderer.enabled;
+        }
+        GUITexture texture = go.GetComponent<GUITexture>();
+        if (texture)
+        {
+            line += " rect " + texture.pixelInset;
+        }
+        ParticleSystem particles = go.GetComponent<ParticleSystem>();
+        if (particles)
+        {
+            line += " emission " + Number(particles.emissionRate);
+        }
+        Engine.Out.WriteLine(line);
+    }
+
+    static string Number(double value)
+    {
+        return string.Format("{0:0.00}", value);
     }
 
     static void State()

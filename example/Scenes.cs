@@ -217,7 +217,8 @@ public static class Scenes
         Add<Rigidbody2D>(board);
         Add<PadauchaDoska>(board).Namber = 1;
         GameObject log = Obj("Brevno", null, 30, 0.5f);
-        Add<Rigidbody2D>(log);
+        // The log rolls toward the ball, as it comes down a slope in a level.
+        Add<Rigidbody2D>(log).velocity = new Vector2(-2, 0);
         Add<RotateBrevno>(log);
         GameObject box = Obj("box", null, 35, 0.5f);
         Add<Rigidbody2D>(box);

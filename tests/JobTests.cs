@@ -214,9 +214,8 @@ public class JobTests : Session
         Run("send PadauchaDoskaR OnCollisionEnter2D Ball", "send box OnCollisionEnter2D Ball", "frames 10");
         Assert.False(Get<Rigidbody2D>("PadauchaDoskaR").isKinematic);
         Assert.Equal(50f, Get<Rigidbody2D>("box").mass);
-        Get<Rigidbody2D>("Brevno").velocity = new Vector2(2, 0);
         Run("send ButtonMlyn OnCollisionEnter2D box", "frames 10");
-        Assert.True(Find("Brevno").transform.rotation.z < 0);
+        Assert.True(Find("Brevno").transform.rotation.z > 0);
         Assert.True(Find("Pyla").transform.rotation.z < 0);
         Assert.Equal(0, Find("KryloMlyn").transform.rotation.z);
         Run("send ButtonMlyn OnCollisionEnter2D Ball", "frames 10");

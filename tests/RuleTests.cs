@@ -123,6 +123,14 @@ public class RuleTests : Session
     }
 
     [Fact]
+    public void AStarTakenRightAfterTheFadeLoadsTheLevelCountsForIt()
+    {
+        Start("Level16");
+        Run("click Next", "frames 61", "send Ball OnTriggerEnter2D star3", "frames 1", "send Ball OnCollisionEnter2D Victory", "frames 2");
+        Assert.Equal(1, PlayerPrefs.GetInt("Star17"));
+    }
+
+    [Fact]
     public void LevelButtonsOpenByScoreAndByStarGates()
     {
         Start("Menu", ("Score", 15), ("Score1", 17), ("Star15", 1), ("Star29", 3));

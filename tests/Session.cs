@@ -33,7 +33,7 @@ public abstract class Session
     // A contact with the ground and the Pidball probe, as the physics would report them.
     protected static void Contact()
     {
-        Run("send Ball OnCollisionStay2D Level1", "send Pidball OnTriggerStay2D Level1", "frames 1");
+        Run("send Ball OnCollisionStay2D", "send Pidball OnTriggerStay2D", "frames 1");
     }
 
     protected static bool Printed(string line)

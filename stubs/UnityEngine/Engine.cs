@@ -40,11 +40,7 @@ namespace UnityEngine
         {
             Time.deltaTime = FrameTime * Time.timeScale;
             inFrame = true;
-            foreach (MonoBehaviour script in Scripts().Where(s => !s.started && Runs(s)))
-            {
-                script.started = true;
-                Call(script, "Start", null);
-            }
+            StartScripts();
             if (Time.timeScale > 0)
             {
                 Run("FixedUpdate");
@@ -73,6 +69,17 @@ namespace UnityEngine
             KeysUp.Clear();
             Touches.Clear();
             Click = null;
+        }
+
+        // Start for the scripts that have not started, as a new frame begins with it, so that no
+        // message reaches a loaded scene before its Start.
+        public static void StartScripts()
+        {
+            foreach (MonoBehaviour script in Scripts().Where(s => !s.started && Runs(s)))
+            {
+                script.started = true;
+                Call(script, "Start", null);
+            }
         }
 
         // Replaces the scene's objects, but for those kept on load, with the named scene's.
