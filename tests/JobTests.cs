@@ -247,5 +247,11 @@ public class JobTests : Session
         Assert.True(Printed("ad banner_with_diff_unit_id: removed"));
         Run("load Menu");
         Assert.True(Printed("ad banner_with_diff_unit_id: banner top_center bottom_center"));
+        // With both banners on and no pause, the bottom one is not torn down and rebuilt each frame.
+        Run("load Level2");
+        Get<AdmobTestUI>("Admob").BannerBottom = true;
+        Engine.Lines.Clear();
+        Run("frames 3");
+        Assert.DoesNotContain("ad banner_with_diff_unit_id: removed", Engine.Lines);
     }
 }

@@ -13,6 +13,8 @@ public class AdmobTestUI : MonoBehaviour {
 	public bool BannerTop;
 	public bool BannerBottom;
 	public int Ban;
+	// Set while a banner may stand from pause or from the scene before, so it is removed once.
+	private bool BanTop = true;
 	/// <summary>
 	/// Static, so all instances share it; setting it true loads one interstitial on the next
 	/// Update.
@@ -74,6 +76,7 @@ public class AdmobTestUI : MonoBehaviour {
 		if(BannerTop && PlayerMovement.Paused && Ban==0)
 		{
 			Ban=100;
+			BanTop=true;
 		
 			var adBanner1 = AdmobManager.Prepare<BannerAd>("banner_with_diff_unit_id");
 			adBanner1.AdUnitId="YOUR_BANNER_AD_UNIT_ID";
@@ -81,8 +84,10 @@ public class AdmobTestUI : MonoBehaviour {
 			adBanner1.Create();
 			adBanner1.Load();
 		}
-		// Leaving pause sets Ban to 0, so an enabled bottom banner loads in that same frame.
-		if(!PlayerMovement.Paused && BannerTop){
+		// Leaving pause removes the top banner once and sets Ban to 0, so an enabled bottom banner
+		// loads in that same frame.
+		if(!PlayerMovement.Paused && BannerTop && BanTop){
+			BanTop=false;
 			AdmobManager.RemoveAdImmediately("banner_with_diff_unit_id");
 			Ban=0;
 		}

@@ -63,28 +63,27 @@ public class AnimationGameOver : MonoBehaviour
             AnimationOrTween.Direction dir = forward ? playDirection : (AnimationOrTween.Direction)(-(int)playDirection);
             ActiveAnimation anim = ActiveAnimation.Play(target, clipName, dir, ifDisabledOnPlay, disableWhenFinished);
 
-            if (anim == null)
+            // A clip that fails to start skips only its own settings; target2 still plays.
+            if (anim != null)
             {
-                return;
-            }
-
-            if (resetOnPlay)
-            {
-                anim.Reset();
-            }
+                if (resetOnPlay)
+                {
+                    anim.Reset();
+                }
             
-            anim.onFinished = onFinished;
+                anim.onFinished = onFinished;
             
-            // The finish message is kept only when both the receiver and the method name are set.
-            // Otherwise the receiver is cleared and no message is sent.
-            if (eventReceiver != null && !string.IsNullOrEmpty(callWhenFinished))
-            {
-                anim.eventReceiver = eventReceiver;
-                anim.callWhenFinished = callWhenFinished;
-            }
-            else
-            {
-                anim.eventReceiver = null;
+                // The finish message is kept only when both the receiver and the method name are set.
+                // Otherwise the receiver is cleared and no message is sent.
+                if (eventReceiver != null && !string.IsNullOrEmpty(callWhenFinished))
+                {
+                    anim.eventReceiver = eventReceiver;
+                    anim.callWhenFinished = callWhenFinished;
+                }
+                else
+                {
+                    anim.eventReceiver = null;
+                }
             }
         }
 
