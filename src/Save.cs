@@ -127,240 +127,240 @@ public class Save : MonoBehaviour {
 			// can then turn it back off in the same frame. For example, with Level = 5 and Score =
 			// 3, it is set true here and then false below.
 			if(Level >= 1){
-				(GetComponent<Collider> () as Collider).enabled = true;
+				GetComponent<Collider>().enabled = true;
 			}
 			
 			// Each level N from 2 to 15 unlocks when Score is at least N. For example, Score = 4
 			// opens levels 2, 3 and 4 but not 5.
 			if(Level == 2){
 				if (Score >= 2) {
-					(GetComponent<Collider> () as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				} else {
-					(GetComponent<Collider> () as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(Level == 3){
 				if (Score >= 3) {
-					(GetComponent<Collider> () as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				} else {
-					(GetComponent<Collider> () as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(Level == 4){
 				if (Score >= 4) {
-					(GetComponent<Collider> () as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				} else {
-					(GetComponent<Collider> () as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(Level == 5){
 				if (Score >= 5) {
-					(GetComponent<Collider> () as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				} else {
-					(GetComponent<Collider> () as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(Level == 6){
 				if (Score >= 6) {
-					(GetComponent<Collider> () as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				} else {
-					(GetComponent<Collider> () as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(Level == 7){
 				if (Score >= 7) {
-					(GetComponent<Collider> () as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				} else {
-					(GetComponent<Collider> () as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(Level == 8){
 				if (Score >= 8) {
-					(GetComponent<Collider> () as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				} else {
-					(GetComponent<Collider> () as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(Level == 9){
 				if (Score >= 9) {
-					(GetComponent<Collider> () as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				} else {
-					(GetComponent<Collider> () as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(Level == 10){
 				if (Score >= 10) {
-					(GetComponent<Collider> () as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				} else {
-					(GetComponent<Collider> () as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(Level == 11){
 				if (Score >= 11) {
-					(GetComponent<Collider> () as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				} else {
-					(GetComponent<Collider> () as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(Level == 12){
 				if (Score >= 12) {
-					(GetComponent<Collider> () as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				} else {
-					(GetComponent<Collider> () as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(Level == 13){
 				if (Score >= 13) {
-					(GetComponent<Collider> () as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				} else {
-					(GetComponent<Collider> () as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(Level == 14){
 				if (Score >= 14) {
-					(GetComponent<Collider> () as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				} else {
-					(GetComponent<Collider> () as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(Level == 15){
 				if (Score >= 15) {
-					(GetComponent<Collider> () as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				} else {
-					(GetComponent<Collider> () as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			// Level 16 has no score check, so it is always clickable. It opens the range that
 			// Score1 gates.
 			if(Level == 16){
-				(GetComponent<Collider> () as Collider).enabled = true;
+				GetComponent<Collider>().enabled = true;
 			}
 			
 			// Levels 17 to 30 use Score1 in place of Score, with the same rule: level N unlocks
 			// when Score1 is at least N.
 			if(Level == 17){
 				if (Score1 >= 17) {
-					(GetComponent<Collider> () as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				} else {
-					(GetComponent<Collider> () as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(Level == 18){
 				if (Score1 >= 18) {
-					(GetComponent<Collider> () as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				} else {
-					(GetComponent<Collider> () as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(Level == 19){
 				if (Score1 >= 19) {
-					(GetComponent<Collider> () as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				} else {
-					(GetComponent<Collider> () as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(Level == 20){
 				if (Score1 >= 20) {
-					(GetComponent<Collider> () as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				} else {
-					(GetComponent<Collider> () as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(Level == 21){
 				if (Score1 >= 21) {
-					(GetComponent<Collider> () as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				} else {
-					(GetComponent<Collider> () as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(Level == 22){
 				if (Score1 >= 22) {
-					(GetComponent<Collider> () as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				} else {
-					(GetComponent<Collider> () as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(Level == 23){
 				if (Score1 >= 23) {
-					(GetComponent<Collider> () as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				} else {
-					(GetComponent<Collider> () as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(Level == 24){
 				if (Score1 >= 24) {
-					(GetComponent<Collider> () as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				} else {
-					(GetComponent<Collider> () as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(Level == 25){
 				if (Score1 >= 25) {
-					(GetComponent<Collider> () as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				} else {
-					(GetComponent<Collider> () as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(Level == 26){
 				if (Score1 >= 26) {
-					(GetComponent<Collider> () as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				} else {
-					(GetComponent<Collider> () as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(Level == 27){
 				if (Score1 >= 27) {
-					(GetComponent<Collider> () as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				} else {
-					(GetComponent<Collider> () as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(Level == 28){
 				if (Score1 >= 28) {
-					(GetComponent<Collider> () as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				} else {
-					(GetComponent<Collider> () as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(Level == 29){
 				if (Score1 >= 29) {
-					(GetComponent<Collider> () as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				} else {
-					(GetComponent<Collider> () as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(Level == 30){
 				if (Score1 >= 30) {
-					(GetComponent<Collider> () as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				} else {
-					(GetComponent<Collider> () as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
@@ -373,291 +373,291 @@ public class Save : MonoBehaviour {
 					// One star is enough here. The check is more than 0, so for example Star1 = 1
 					// enables the button.
 					if(Star1 > 0){
-						(GetComponent<Collider>() as Collider).enabled = true;
+						GetComponent<Collider>().enabled = true;
 					}
 					else
 					{
-						(GetComponent<Collider>() as Collider).enabled = false;
+						GetComponent<Collider>().enabled = false;
 					}
 				}
 				
 				if(LevelStar == 2){
 					if(Star2 > 0){
-						(GetComponent<Collider>() as Collider).enabled = true;
+						GetComponent<Collider>().enabled = true;
 					}
 					else
 					{
-						(GetComponent<Collider>() as Collider).enabled = false;
+						GetComponent<Collider>().enabled = false;
 					}
 				}
 				
 				if(LevelStar == 3){
 					if(Star3 > 0){
-						(GetComponent<Collider>() as Collider).enabled = true;
+						GetComponent<Collider>().enabled = true;
 					}
 					else
 					{
-						(GetComponent<Collider>() as Collider).enabled = false;
+						GetComponent<Collider>().enabled = false;
 					}
 				}
 				
 				if(LevelStar == 4){
 					if(Star4 > 0){
-						(GetComponent<Collider>() as Collider).enabled = true;
+						GetComponent<Collider>().enabled = true;
 					}
 					else
 					{
-						(GetComponent<Collider>() as Collider).enabled = false;
+						GetComponent<Collider>().enabled = false;
 					}
 				}
 				
 				if(LevelStar == 5){
 					if(Star5 > 0){
-						(GetComponent<Collider>() as Collider).enabled = true;
+						GetComponent<Collider>().enabled = true;
 					}
 					else
 					{
-						(GetComponent<Collider>() as Collider).enabled = false;
+						GetComponent<Collider>().enabled = false;
 					}
 				}
 				
 				if(LevelStar == 6){
 					if(Star6 > 0){
-						(GetComponent<Collider>() as Collider).enabled = true;
+						GetComponent<Collider>().enabled = true;
 					}
 					else
 					{
-						(GetComponent<Collider>() as Collider).enabled = false;
+						GetComponent<Collider>().enabled = false;
 					}
 				}
 				
 				if(LevelStar == 7){
 					if(Star7 > 0){
-						(GetComponent<Collider>() as Collider).enabled = true;
+						GetComponent<Collider>().enabled = true;
 					}
 					else
 					{
-						(GetComponent<Collider>() as Collider).enabled = false;
+						GetComponent<Collider>().enabled = false;
 					}
 				}
 				
 				if(LevelStar == 8){
 					if(Star8 > 0){
-						(GetComponent<Collider>() as Collider).enabled = true;
+						GetComponent<Collider>().enabled = true;
 					}
 					else
 					{
-						(GetComponent<Collider>() as Collider).enabled = false;
+						GetComponent<Collider>().enabled = false;
 					}
 				}
 				
 				if(LevelStar == 9){
 					if(Star9 > 0){
-						(GetComponent<Collider>() as Collider).enabled = true;
+						GetComponent<Collider>().enabled = true;
 					}
 					else
 					{
-						(GetComponent<Collider>() as Collider).enabled = false;
+						GetComponent<Collider>().enabled = false;
 					}
 				}
 				
 				if(LevelStar == 10){
 					if(Star10 > 0){
-						(GetComponent<Collider>() as Collider).enabled = true;
+						GetComponent<Collider>().enabled = true;
 					}
 					else
 					{
-						(GetComponent<Collider>() as Collider).enabled = false;
+						GetComponent<Collider>().enabled = false;
 					}
 				}
 				
 				if(LevelStar == 11){
 					if(Star11 > 0){
-						(GetComponent<Collider>() as Collider).enabled = true;
+						GetComponent<Collider>().enabled = true;
 					}
 					else
 					{
-						(GetComponent<Collider>() as Collider).enabled = false;
+						GetComponent<Collider>().enabled = false;
 					}
 				}
 				
 				if(LevelStar == 12){
 					if(Star12 > 0){
-						(GetComponent<Collider>() as Collider).enabled = true;
+						GetComponent<Collider>().enabled = true;
 					}
 					else
 					{
-						(GetComponent<Collider>() as Collider).enabled = false;
+						GetComponent<Collider>().enabled = false;
 					}
 				}
 				if(LevelStar == 13){
 					if(Star13 > 0){
-						(GetComponent<Collider>() as Collider).enabled = true;
+						GetComponent<Collider>().enabled = true;
 					}
 					else
 					{
-						(GetComponent<Collider>() as Collider).enabled = false;
+						GetComponent<Collider>().enabled = false;
 					}
 				}
 				if(LevelStar == 14){
 					if(Star14 > 0){
-						(GetComponent<Collider>() as Collider).enabled = true;
+						GetComponent<Collider>().enabled = true;
 					}
 					else
 					{
-						(GetComponent<Collider>() as Collider).enabled = false;
+						GetComponent<Collider>().enabled = false;
 					}
 				}
 				if(LevelStar == 15){
 					if(Star15 > 0){
-						(GetComponent<Collider>() as Collider).enabled = true;
+						GetComponent<Collider>().enabled = true;
 					}
 					else
 					{
-						(GetComponent<Collider>() as Collider).enabled = false;
+						GetComponent<Collider>().enabled = false;
 					}
 				}
 				if(LevelStar == 16){
 					if(Star16 > 0){
-						(GetComponent<Collider>() as Collider).enabled = true;
+						GetComponent<Collider>().enabled = true;
 					}
 					else
 					{
-						(GetComponent<Collider>() as Collider).enabled = false;
+						GetComponent<Collider>().enabled = false;
 					}
 				}
 				if(LevelStar == 17){
 					if(Star17 > 0){
-						(GetComponent<Collider>() as Collider).enabled = true;
+						GetComponent<Collider>().enabled = true;
 					}
 					else
 					{
-						(GetComponent<Collider>() as Collider).enabled = false;
+						GetComponent<Collider>().enabled = false;
 					}
 				}
 				if(LevelStar == 18){
 					if(Star18 > 0){
-						(GetComponent<Collider>() as Collider).enabled = true;
+						GetComponent<Collider>().enabled = true;
 					}
 					else
 					{
-						(GetComponent<Collider>() as Collider).enabled = false;
+						GetComponent<Collider>().enabled = false;
 					}
 				}
 				if(LevelStar == 19){
 					if(Star19 > 0){
-						(GetComponent<Collider>() as Collider).enabled = true;
+						GetComponent<Collider>().enabled = true;
 					}
 					else
 					{
-						(GetComponent<Collider>() as Collider).enabled = false;
+						GetComponent<Collider>().enabled = false;
 					}
 				}
 				
 				if(LevelStar == 20){
 					if(Star20 > 0){
-						(GetComponent<Collider>() as Collider).enabled = true;
+						GetComponent<Collider>().enabled = true;
 					}
 					else
 					{
-						(GetComponent<Collider>() as Collider).enabled = false;
+						GetComponent<Collider>().enabled = false;
 					}
 				}
 				
 				if(LevelStar == 21){
 					if(Star21 > 0){
-						(GetComponent<Collider>() as Collider).enabled = true;
+						GetComponent<Collider>().enabled = true;
 					}
 					else
 					{
-						(GetComponent<Collider>() as Collider).enabled = false;
+						GetComponent<Collider>().enabled = false;
 					}
 				}
 				
 				if(LevelStar == 22){
 					if(Star22 > 0){
-						(GetComponent<Collider>() as Collider).enabled = true;
+						GetComponent<Collider>().enabled = true;
 					}
 					else
 					{
-						(GetComponent<Collider>() as Collider).enabled = false;
+						GetComponent<Collider>().enabled = false;
 					}
 				}
 				
 				if(LevelStar == 23){
 					if(Star23 > 0){
-						(GetComponent<Collider>() as Collider).enabled = true;
+						GetComponent<Collider>().enabled = true;
 					}
 					else
 					{
-						(GetComponent<Collider>() as Collider).enabled = false;
+						GetComponent<Collider>().enabled = false;
 					}
 				}
 				
 				if(LevelStar == 24){
 					if(Star24 > 0){
-						(GetComponent<Collider>() as Collider).enabled = true;
+						GetComponent<Collider>().enabled = true;
 					}
 					else
 					{
-						(GetComponent<Collider>() as Collider).enabled = false;
+						GetComponent<Collider>().enabled = false;
 					}
 				}
 				
 				if(LevelStar == 25){
 					if(Star25 > 0){
-						(GetComponent<Collider>() as Collider).enabled = true;
+						GetComponent<Collider>().enabled = true;
 					}
 					else
 					{
-						(GetComponent<Collider>() as Collider).enabled = false;
+						GetComponent<Collider>().enabled = false;
 					}
 				}
 				
 				if(LevelStar == 26){
 					if(Star26 > 0){
-						(GetComponent<Collider>() as Collider).enabled = true;
+						GetComponent<Collider>().enabled = true;
 					}
 					else
 					{
-						(GetComponent<Collider>() as Collider).enabled = false;
+						GetComponent<Collider>().enabled = false;
 					}
 				}
 				
 				if(LevelStar == 27){
 					if(Star27 > 0){
-						(GetComponent<Collider>() as Collider).enabled = true;
+						GetComponent<Collider>().enabled = true;
 					}
 					else
 					{
-						(GetComponent<Collider>() as Collider).enabled = false;
+						GetComponent<Collider>().enabled = false;
 					}
 				}
 				if(LevelStar == 28){
 					if(Star28 > 0){
-						(GetComponent<Collider>() as Collider).enabled = true;
+						GetComponent<Collider>().enabled = true;
 					}
 					else
 					{
-						(GetComponent<Collider>() as Collider).enabled = false;
+						GetComponent<Collider>().enabled = false;
 					}
 				}
 				if(LevelStar == 29){
 					if(Star29 > 0){
-						(GetComponent<Collider>() as Collider).enabled = true;
+						GetComponent<Collider>().enabled = true;
 					}
 					else
 					{
-						(GetComponent<Collider>() as Collider).enabled = false;
+						GetComponent<Collider>().enabled = false;
 					}
 				}
 				if(LevelStar == 30){
 					if(Star30 > 0){
-						(GetComponent<Collider>() as Collider).enabled = true;
+						GetComponent<Collider>().enabled = true;
 					}
 					else
 					{
-						(GetComponent<Collider>() as Collider).enabled = false;
+						GetComponent<Collider>().enabled = false;
 					}
 				}
 			}
@@ -670,291 +670,291 @@ public class Save : MonoBehaviour {
 			// final state.
 			if(LevelStar == 1){
 				if(Star1 > 1){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(LevelStar == 2){
 				if(Star2 > 1){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(LevelStar == 3){
 				if(Star3 > 1){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(LevelStar == 4){
 				if(Star4 > 1){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(LevelStar == 5){
 				if(Star5 > 1){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(LevelStar == 6){
 				if(Star6 > 1){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(LevelStar == 7){
 				if(Star7 > 1){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(LevelStar == 8){
 				if(Star8 > 1){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(LevelStar == 9){
 				if(Star9 > 1){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(LevelStar == 10){
 				if(Star10 > 1){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(LevelStar == 11){
 				if(Star11 > 1){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(LevelStar == 12){
 				if(Star12 > 1){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			if(LevelStar == 13){
 				if(Star13 > 1){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			if(LevelStar == 14){
 				if(Star14 > 1){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			if(LevelStar == 15){
 				if(Star15 > 1){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			if(LevelStar == 16){
 				if(Star16 > 1){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			if(LevelStar == 17){
 				if(Star17 > 1){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			if(LevelStar == 18){
 				if(Star18 > 1){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			if(LevelStar == 19){
 				if(Star19 > 1){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(LevelStar == 20){
 				if(Star20 > 1){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(LevelStar == 21){
 				if(Star21 > 1){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(LevelStar == 22){
 				if(Star22 > 1){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(LevelStar == 23){
 				if(Star23 > 1){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(LevelStar == 24){
 				if(Star24 > 1){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(LevelStar == 25){
 				if(Star25 > 1){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(LevelStar == 26){
 				if(Star26 > 1){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(LevelStar == 27){
 				if(Star27 > 1){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			if(LevelStar == 28){
 				if(Star28 > 1){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			if(LevelStar == 29){
 				if(Star29 > 1){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			if(LevelStar == 30){
 				if(Star30 > 1){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 		}
@@ -966,291 +966,291 @@ public class Save : MonoBehaviour {
 			// earlier rules set it.
 			if(LevelStar == 1){
 				if(Star1 > 2){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(LevelStar == 2){
 				if(Star2 > 2){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(LevelStar == 3){
 				if(Star3 > 2){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(LevelStar == 4){
 				if(Star4 > 2){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(LevelStar == 5){
 				if(Star5 > 2){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(LevelStar == 6){
 				if(Star6 > 2){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(LevelStar == 7){
 				if(Star7 > 2){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(LevelStar == 8){
 				if(Star8 > 2){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(LevelStar == 9){
 				if(Star9 > 2){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(LevelStar == 10){
 				if(Star10 > 2){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(LevelStar == 11){
 				if(Star11 > 2){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(LevelStar == 12){
 				if(Star12 > 2){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			if(LevelStar == 13){
 				if(Star13 > 2){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			if(LevelStar == 14){
 				if(Star14 > 2){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			if(LevelStar == 15){
 				if(Star15 > 2){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			if(LevelStar == 16){
 				if(Star16 > 2){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			if(LevelStar == 17){
 				if(Star17 > 2){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			if(LevelStar == 18){
 				if(Star18 > 2){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			if(LevelStar == 19){
 				if(Star19 > 2){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(LevelStar == 20){
 				if(Star20 > 2){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(LevelStar == 21){
 				if(Star21 > 2){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(LevelStar == 22){
 				if(Star22 > 2){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(LevelStar == 23){
 				if(Star23 > 2){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(LevelStar == 24){
 				if(Star24 > 2){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(LevelStar == 25){
 				if(Star25 > 2){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(LevelStar == 26){
 				if(Star26 > 2){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			
 			if(LevelStar == 27){
 				if(Star27 > 2){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			if(LevelStar == 28){
 				if(Star28 > 2){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			if(LevelStar == 29){
 				if(Star29 > 2){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 			if(LevelStar == 30){
 				if(Star30 > 2){
-					(GetComponent<Collider>() as Collider).enabled = true;
+					GetComponent<Collider>().enabled = true;
 				}
 				else
 				{
-					(GetComponent<Collider>() as Collider).enabled = false;
+					GetComponent<Collider>().enabled = false;
 				}
 			}
 		}
