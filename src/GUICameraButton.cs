@@ -38,21 +38,21 @@ public class GUICameraButton : MonoBehaviour {
 		scrinWidth=Screen.width;							  						   
 		scrinHeight=Screen.height;							   
 		//Параметр поправки при для разных разрешений						 
-		balansWidth=(float)480/scrinWidth;						  	
-		balansHeight=(float)270/scrinHeight;
+		balansWidth=480/scrinWidth;						  	
+		balansHeight=270/scrinHeight;
 		//Исправление позиции кнопки с учетом разрешения
 		//X
 		float x2=posX/balansWidth;
-		Rect pin=GetComponent<GUITexture>().pixelInset; float pin_x=x2; pin.x=pin_x; GetComponent<GUITexture>().pixelInset=pin;
+		Rect pin=GetComponent<GUITexture>().pixelInset; pin.x=x2; GetComponent<GUITexture>().pixelInset=pin;
 		//Y
 		float y2=posY/balansHeight;
-		Rect pin2=GetComponent<GUITexture>().pixelInset; float pin2_y=y2; pin2.y=pin2_y; GetComponent<GUITexture>().pixelInset=pin2;
+		Rect pin2=GetComponent<GUITexture>().pixelInset; pin2.y=y2; GetComponent<GUITexture>().pixelInset=pin2;
 		//Исправление ширины
 		float w2=shirina/balansWidth;
-		Rect pin3=GetComponent<GUITexture>().pixelInset; float pin3_width=w2; pin3.width=pin3_width; GetComponent<GUITexture>().pixelInset=pin3;
+		Rect pin3=GetComponent<GUITexture>().pixelInset; pin3.width=w2; GetComponent<GUITexture>().pixelInset=pin3;
 		//Исправление высоты
 		float h2=vysota/balansHeight;
-		Rect pin4=GetComponent<GUITexture>().pixelInset; float pin4_height=h2; pin4.height=pin4_height; GetComponent<GUITexture>().pixelInset=pin4;
+		Rect pin4=GetComponent<GUITexture>().pixelInset; pin4.height=h2; GetComponent<GUITexture>().pixelInset=pin4;
 		   
 		//Входим в функцию корректировки размера квадратной кнопки
 		GuiCorector();
@@ -93,16 +93,16 @@ public class GUICameraButton : MonoBehaviour {
 		//Исправление позиции кнопки с учетом разрешения
 		//X
 		float x2=posX/balansWidth;
-		Rect pin=GetComponent<GUITexture>().pixelInset; float pin_x=x2; pin.x=pin_x; GetComponent<GUITexture>().pixelInset=pin;
+		Rect pin=GetComponent<GUITexture>().pixelInset; pin.x=x2; GetComponent<GUITexture>().pixelInset=pin;
 		//Y
 		float y2=posY/balansHeight;
-		Rect pin2=GetComponent<GUITexture>().pixelInset; float pin2_y=y2; pin2.y=pin2_y; GetComponent<GUITexture>().pixelInset=pin2;
+		Rect pin2=GetComponent<GUITexture>().pixelInset; pin2.y=y2; GetComponent<GUITexture>().pixelInset=pin2;
 		//Исправление ширины
 		float w2=shirina/balansWidth;
-		Rect pin3=GetComponent<GUITexture>().pixelInset; float pin3_width=w2; pin3.width=pin3_width; GetComponent<GUITexture>().pixelInset=pin3;
+		Rect pin3=GetComponent<GUITexture>().pixelInset; pin3.width=w2; GetComponent<GUITexture>().pixelInset=pin3;
 		//Исправление высоты
 		float h2=vysota/balansHeight;
-		Rect pin4=GetComponent<GUITexture>().pixelInset; float pin4_height=h2; pin4.height=pin4_height; GetComponent<GUITexture>().pixelInset=pin4;
+		Rect pin4=GetComponent<GUITexture>().pixelInset; pin4.height=h2; GetComponent<GUITexture>().pixelInset=pin4;
 		//Сохраняем временные данные о масштабах и размерах рабочего стола
 		scrinWidth=Screen.width;							//Получаем данные заново после
 		scrinHeight=Screen.height;							//вычислений
@@ -111,11 +111,11 @@ public class GUICameraButton : MonoBehaviour {
 			
 			///////////////////Вправо///////////////////
 				float myNewX=GetComponent<GUITexture>().pixelInset.x+(GetComponent<GUITexture>().pixelInset.width-GetComponent<GUITexture>().pixelInset.height)/2;
-				Rect pin5=GetComponent<GUITexture>().pixelInset; float pin5_x=myNewX; pin5.x=pin5_x; GetComponent<GUITexture>().pixelInset=pin5;
+				Rect pin5=GetComponent<GUITexture>().pixelInset; pin5.x=myNewX; GetComponent<GUITexture>().pixelInset=pin5;
 			///////////////////Высчитываем///////////////////
 				//Ширина
 				float k=GetComponent<GUITexture>().pixelInset.height;
-				Rect pin6=GetComponent<GUITexture>().pixelInset; float pin6_width=k; pin6.width=pin6_width; GetComponent<GUITexture>().pixelInset=pin6;
+				Rect pin6=GetComponent<GUITexture>().pixelInset; pin6.width=k; GetComponent<GUITexture>().pixelInset=pin6;
 				
 		}
 		} 
