@@ -22,7 +22,7 @@ public class LavelAllStar : MonoBehaviour
 		// Reads the stored total every frame; a missing key reads as 0.
 		AllStar = PlayerPrefs.GetInt ("AllStar");
 
-		label.text = AllStar + string.Empty.ToString(); 
-		label2.text = AllStar + string.Empty.ToString(); 
+		label.text = AllStar.ToString(); 
+		label2.text = AllStar.ToString(); 
 	} 
 }
